@@ -82,8 +82,8 @@ namespace PrileNix.Service.Sqlite
         private static List<KeyValuePair<PropertyInfo, SqliteColumn>> Columns(Type type)
         {
             return type.GetProperties()
-                .Where(p => p.GetCustomAttribute<SqliteColumn>() != null)
                 .Select(p => new KeyValuePair<PropertyInfo, SqliteColumn>(p, p.GetCustomAttribute<SqliteColumn>()))
+                .Where(c => c.Value != null)
                 .ToList();
         }
     }
