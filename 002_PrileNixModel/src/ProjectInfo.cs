@@ -136,8 +136,9 @@ namespace PrileNix.Model
             ProjectName = null;
             UploadFile = new List<UploadFile>();
             Variables = new List<Variable>();
-            // IsAgreement, TenderJsTable and HasTendrJsTable are not reset here and keep the
-            // values of the previous project.
+            IsAgreement = new Dictionary<int, bool>();
+            TenderJsTable = new Dictionary<int, string>();
+            HasTendrJsTable = null;
             TradeTypes = new List<TradeTypes>();
         }
 

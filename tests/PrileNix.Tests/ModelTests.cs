@@ -76,7 +76,7 @@ namespace PrileNix.Tests
         }
 
         [Fact]
-        public void ProjectInfoCloneCopiesAndClearKeepsPackSettings()
+        public void ProjectInfoCloneCopiesAndClearResetsPackSettings()
         {
             var source = new ProjectInfo
             {
@@ -102,9 +102,9 @@ namespace PrileNix.Tests
             Assert.Null(info.FilePath);
             Assert.Equal(0, info.PackCount);
             Assert.Empty(info.Variables);
-            Assert.Same(source.IsAgreement, info.IsAgreement);
-            Assert.Same(source.TenderJsTable, info.TenderJsTable);
-            Assert.Same(source.HasTendrJsTable, info.HasTendrJsTable);
+            Assert.Empty(info.IsAgreement);
+            Assert.Empty(info.TenderJsTable);
+            Assert.Null(info.HasTendrJsTable);
         }
     }
 }
