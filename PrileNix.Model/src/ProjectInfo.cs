@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using PrileNix.Model.TenderXml;
-using static PrileNix.Model.ProjectInfo;
 
 namespace PrileNix.Model
 {
@@ -94,20 +93,16 @@ namespace PrileNix.Model
         {
             try
             {
-                PropertyInfo[] value1 = source.GetType().GetProperties();
-                foreach (PropertyInfo item in value1)
+                foreach (PropertyInfo item in source.GetType().GetProperties())
                 {
-                    object obj = item.GetValue(source);
                     // A property without a setter makes SetValue throw here, which turns the whole
                     // result into -1, even if some values were already copied.
-                    item.SetValue(this, obj);
+                    item.SetValue(this, item.GetValue(source));
                 }
 
-                FieldInfo[] value = source.GetType().GetFields();
-                foreach (FieldInfo item in value)
+                foreach (FieldInfo item in source.GetType().GetFields())
                 {
-                    object obj = item.GetValue(source);
-                    item.SetValue(this, obj);
+                    item.SetValue(this, item.GetValue(source));
 
                 }
                 return 0;

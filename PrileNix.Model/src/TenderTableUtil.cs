@@ -19,15 +19,15 @@ namespace PrileNix.Model
                 return null;
             }
 
-            var value = JsonConvert.DeserializeObject<JObject>(tenderJsTable);
+            var jsTable = JsonConvert.DeserializeObject<JObject>(tenderJsTable);
 
-            JToken tableThd = value.GetValue("tableThd");
+            JToken tableThd = jsTable.GetValue("tableThd");
 
             // averageValueRow holds a map to column numbers; its keys are ignored and only its
             // values are checked against dataIndex.
-            Dictionary<string, int> averageValueRow = JsonConvert.DeserializeObject<Dictionary<string, int>>(((JObject)value.GetValue("averageValueRow")).ToString());
-            Dictionary<string, Dictionary<string, string>> dataType = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(((JObject)value.GetValue("dataType")).ToString());
-            Dictionary<string, Dictionary<string, string>> singing = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(((JObject)value.GetValue("sing")).ToString());
+            Dictionary<string, int> averageValueRow = JsonConvert.DeserializeObject<Dictionary<string, int>>(((JObject)jsTable.GetValue("averageValueRow")).ToString());
+            Dictionary<string, Dictionary<string, string>> dataType = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(((JObject)jsTable.GetValue("dataType")).ToString());
+            Dictionary<string, Dictionary<string, string>> singing = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, string>>>(((JObject)jsTable.GetValue("sing")).ToString());
 
             // At least one calculation column and one data-type entry are required before any cell
             // is read.
@@ -51,20 +51,19 @@ namespace PrileNix.Model
             int counter = 0;//表单排序值顺序同步
             foreach (JToken item in jArray)
             {
-                JArray temp = JArray.Parse(item.ToString());
+                JArray cells = JArray.Parse(item.ToString());
 
                 TenderRow tenderRow = new TenderRow();
                 List<TenderCell> tenderCells = new List<TenderCell>();
                 int index = 1;
-                foreach (JToken data in temp)
+                foreach (JToken data in cells)
                 {
                     // Each cell's "index" looks like "row-col", for example "0-3", where a row
                     // part of "0" marks a header cell and 3 is the column. A value with no '-'
                     // throws IndexOutOfRange on the next line.
-                    string stringValue = ((JValue)data["index"]).ToString();
-                    string value1 = ((JValue)data["value"]).ToString();
-                    string[] sourceIndex = stringValue.Split('-');
-                    int defaultIndex = counter;
+                    string cellIndex = ((JValue)data["index"]).ToString();
+                    string cellValue = ((JValue)data["value"]).ToString();
+                    string[] sourceIndex = cellIndex.Split('-');
                     // Prop numbers start at 1 within each row and count every cell, so the third
                     // cell is always "prop3" whether it is a header or data cell.
                     int i = index++;
@@ -73,7 +72,7 @@ namespace PrileNix.Model
                     if (sourceIndex[0] == "0")
                     {
                         // 表头
-                        if (string.IsNullOrWhiteSpace(value1))
+                        if (string.IsNullOrWhiteSpace(cellValue))
                         {
                             throw new Exception( "请输入表头信息");
                         }
@@ -84,18 +83,18 @@ namespace PrileNix.Model
                         // Looks up data type and "sing" settings by header text, so two headers
                         // with the same label share settings; when no setting exists, the code
                         // falls back to "0".
-                        if (dataType.ContainsKey(value1))
+                        if (dataType.ContainsKey(cellValue))
                         {
-                            dataTypeTemp = dataType[value1];
+                            dataTypeTemp = dataType[cellValue];
                         }
-                        if (singing.ContainsKey(value1))
+                        if (singing.ContainsKey(cellValue))
                         {
-                            singingTemp = singing[value1];
+                            singingTemp = singing[cellValue];
                         }
                         TenderHeadCell tenderHeadCell = new TenderHeadCell
                         {
                             Prop = string.Format("prop{0}", i),
-                            Label = value1,
+                            Label = cellValue,
                             Calculation = averageValueRow.ContainsValue(dataIndex) ? "true" : "false",
                             DataType = dataTypeTemp != null ? dataTypeTemp["type"]: "0",
                             Singing = singingTemp!= null? singingTemp["type"] : "0"
@@ -105,12 +104,12 @@ namespace PrileNix.Model
                     else
                     {
                         // 数据
-                        tenderRow.Index = defaultIndex;
+                        tenderRow.Index = counter;
                         TenderCell tenderCell = new TenderCell
                         {
                             Prop = string.Format("prop{0}", i),
-                            Value = value1,
-                            IsReadOnly = string.IsNullOrWhiteSpace(value1) ? false : true,
+                            Value = cellValue,
+                            IsReadOnly = string.IsNullOrWhiteSpace(cellValue) ? false : true,
                         };
                         tenderCells.Add(tenderCell);
                     }
