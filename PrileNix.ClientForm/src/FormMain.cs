@@ -60,9 +60,8 @@ namespace PrileNix.ClientForm
             // Legacy binding must be enabled before registration so the page can use JsObj
             // directly.
             browser.JavascriptObjectRepository.Settings.LegacyBindingEnabled = true;
-            CefSharp.BindingOptions bindingOptions = CefSharp.BindingOptions.DefaultBinder;
             // Registered synchronously, so page calls into JsEvent run as blocking calls.
-            browser.JavascriptObjectRepository.Register("JsObj", new JsEvent(browser), isAsync: false, options: bindingOptions);
+            browser.JavascriptObjectRepository.Register("JsObj", new JsEvent(browser), isAsync: false, options: CefSharp.BindingOptions.DefaultBinder);
 
             browser.JsDialogHandler = new JsDialogHandler();
             browser.KeyboardHandler = new CEFKeyBoardHander();

@@ -36,8 +36,7 @@ namespace PrileNix.ClientForm.Service
                     Value=projectName
                 },
             };
-            var row = sqliteService.SelectOne<ProjectTable>(sql, param);
-            return row;
+            return sqliteService.SelectOne<ProjectTable>(sql, param);
         }
 
         /// <summary>
